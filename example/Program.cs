@@ -1,6 +1,6 @@
 // Example host: plays Unity's part on the engine stand-in. Opens scene 1 with the PlayerPrefs saved in the
 // file named by the first argument (playerprefs.txt by default), then reads commands from standard input:
-// wait S, tap X Y, key NAME, load N. After each it prints the screen.
+// wait S, tap X Y, key NAME, load N. After each (and, for a tap or key, one frame more) it prints the screen.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -31,10 +31,12 @@ public static class Program
 			{
 				Engine.Tap(Number(words[1]), Number(words[2]));
 				Engine.Step(Frame);
+				Engine.Step(Frame);
 			}
 			else if (words[0] == "key")
 			{
 				Engine.Press(Enum.Parse<KeyCode>(words[1]));
+				Engine.Step(Frame);
 				Engine.Step(Frame);
 			}
 			else if (words[0] == "load")
