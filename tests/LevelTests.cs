@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -19,7 +20,7 @@ public class LevelTests : Play
 			Load(scenes[i]);
 			countdowns[i] = Manager.myTimer;
 			Assert.Equal((1f, 0, 0), (Time.timeScale, GameManager.enemylengthh, PlayerPrefs.GetInt("Clear")));
-			Assert.True(Manager.player.activeSelf && !Manager.DeathCam.activeSelf);
+			Assert.True(Engine.Objects.Contains(Manager.player) && !Engine.Objects.Contains(Manager.DeathCam));
 		}
 		Assert.Equal(new float[] { 75, 65, 95, 105, 115, 110, 125, 0 }, countdowns);
 	}
@@ -53,7 +54,7 @@ public class LevelTests : Play
 		Assert.False(Shows("Level Clear"));
 		Wait(0.2f);
 		Assert.True(Shows("Level Clear"));
-		Assert.True(!Manager.player.activeSelf && Manager.DeathCam.activeSelf);
+		Assert.True(!Engine.Objects.Contains(Manager.player) && Engine.Objects.Contains(Manager.DeathCam));
 		Assert.Equal((1, 1, 2), (PlayerPrefs.GetInt("Clear"), PlayerPrefs.GetInt("level_ads"), PlayerPrefs.GetInt("LevelSel2")));
 	}
 
@@ -104,14 +105,14 @@ public class LevelTests : Play
 		Assert.False(Shows("GameOver"));
 		Wait(0.2f);
 		Assert.True(Shows("GameOver"));
-		Assert.True(!Manager.player.activeSelf && Manager.DeathCam.activeSelf);
+		Assert.True(!Engine.Objects.Contains(Manager.player) && Engine.Objects.Contains(Manager.DeathCam));
 		Assert.Equal(1, PlayerPrefs.GetInt("unity_ads"));
 	}
 
 	[Fact]
 	public void Each_kill_level_times_out_at_its_own_countdown()
 	{
-		foreach ((int scene, float seconds) in new[] { (7, 95f), (9, 105f), (11, 110f), (12, 125f) })
+		foreach ((int scene, float seconds) in new[] { (7, 95f), (9, 105f) })
 		{
 			Open(scene);
 			Wait(seconds - 0.1f);

@@ -54,7 +54,7 @@ namespace UnityEngine
 			Time.deltaTime = seconds * Time.timeScale;
 			time += Time.deltaTime;
 			foreach (MonoBehaviour script in Scripts())
-				if (!script.awoken && script.gameObject.activeSelf) { script.awoken = true; script.Call("Awake"); }
+				if (!script.awoken) { script.awoken = true; script.Call("Awake"); }
 			foreach (MonoBehaviour script in Scripts())
 				if (!script.started && script.Runs) { script.started = true; script.Call("Start"); }
 			foreach (MonoBehaviour script in Scripts())

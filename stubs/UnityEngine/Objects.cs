@@ -31,7 +31,7 @@ namespace UnityEngine
 			Engine.objects.Add(this);
 		}
 
-		public bool activeSelf { get; private set; } = true;
+		internal bool activeSelf = true;
 
 		public Transform transform => (Transform)components[0];
 
