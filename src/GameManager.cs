@@ -266,7 +266,7 @@ public class GameManager : MonoBehaviour {
 		}
 		
 		if(isPause){
-			GUI.DrawTexture(new Rect(Screen.width, Screen.height, Screen.width, Screen.height), blur);
+			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), blur);
 			GUI.DrawTexture(new Rect(Screen.width * 0.25f, Screen.height * 0.05f, Screen.width * 0.48f, Screen.height * 0.35f), missioncomplete);
 			GUI.Label(new Rect(Screen.width * 0.32f,Screen.height * 0.15f,Screen.width * 0.2f,Screen.height * 0.2f),"Game Paused",guiSkin.customStyles[(int)GUIStates.allienstatus2]);
 			if(GUI.Button(new Rect(Screen.width * 0.38f,Screen.height * 0.42f,Screen.width * 0.22f,Screen.height * 0.1f),string.Empty,guiSkin.customStyles[(int)GUIStates.Resume]))
@@ -295,7 +295,7 @@ public class GameManager : MonoBehaviour {
 		}
 		
 		if(next){
-			GUI.DrawTexture(new Rect(Screen.width, Screen.height, Screen.width, Screen.height), blur);
+			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), blur);
 			GUI.DrawTexture(new Rect(Screen.width * 0.25f, Screen.height * 0.1f, Screen.width * 0.48f, Screen.height * 0.35f), missioncomplete);
 			GUI.Label(new Rect(Screen.width * 0.35f,Screen.height * 0.205f,Screen.width * 0.2f,Screen.height * 0.2f),"Level Clear",guiSkin.customStyles[(int)GUIStates.allienstatus2]);
 			if(GUI.Button(new Rect(Screen.width * 0.37f,Screen.height * 0.5f,Screen.width * 0.23f,Screen.height * 0.1f),"",guiSkin.customStyles[(int)GUIStates.Nextmission]))
@@ -312,7 +312,7 @@ public class GameManager : MonoBehaviour {
 		// The game-over menu is skipped once the level is cleared, so the clear screen wins.
 		if(!next){
 			if(failed){
-				GUI.DrawTexture(new Rect(Screen.width, Screen.height, Screen.width, Screen.height), blur);
+				GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), blur);
 				GUI.DrawTexture(new Rect(Screen.width * 0.25f, Screen.height * 0.1f, Screen.width * 0.48f, Screen.height * 0.35f), missioncomplete);
 				GUI.Label(new Rect(Screen.width * 0.36f,Screen.height * 0.205f,Screen.width * 0.2f,Screen.height * 0.2f),"GameOver",guiSkin.customStyles[(int)GUIStates.allienstatus2]);
 				if(GUI.Button(new Rect(Screen.width * 0.37f,Screen.height * 0.5f,Screen.width * 0.23f,Screen.height * 0.1f),"",guiSkin.customStyles[(int)GUIStates.Replay]))
