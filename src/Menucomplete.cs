@@ -289,7 +289,8 @@ public class Menucomplete : MonoBehaviour
 			if (Locked == true){
 				GUI.DrawTexture (new Rect (Screen.width*0.1f,Screen.height* 0.25f,Screen.width*0.5f,Screen.height*0.07f), objectivee);
 				
-				timer -= Time.deltaTime;
+				if (Event.current.type == EventType.Repaint)
+					timer -= Time.deltaTime;
 				if (timer <= 0f) {
 					Locked = false;
 				}

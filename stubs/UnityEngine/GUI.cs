@@ -13,6 +13,15 @@ namespace UnityEngine
 		public GUIStyle button = new GUIStyle { name = "button" };
 	}
 
+	public enum EventType { Repaint = 7 }
+
+	/// <summary>The stand-in runs OnGUI once a frame, for the tap and the drawing at once: that pass is the repaint.</summary>
+	public class Event
+	{
+		public static Event current = new Event();
+		public EventType type = EventType.Repaint;
+	}
+
 	public static class GUI
 	{
 		public static GUISkin skin = new GUISkin();
