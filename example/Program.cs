@@ -58,7 +58,7 @@ public static class Program
 
 	static void PrintScreen()
 	{
-		Console.WriteLine("scene " + Application.loadedLevel);
+		Console.WriteLine("scene " + Application.loadedLevel + ", volume " + AudioListener.volume);
 		foreach (Drawn drawn in Engine.Drawn)
 		{
 			Rect r = drawn.Rect;

@@ -104,6 +104,7 @@ public class Menucomplete : MonoBehaviour
 			
 			PlayerPrefs.SetString("MusicOn","False");
 			PlayerPrefs.Save();
+			AudioListener.volume = 0;
 		}
 		else
 		{ 

@@ -157,6 +157,7 @@ public class MenuTests : Play
 		PlayerPrefs.Save();
 		Engine.Open(Scenes.Build, prefs, 1);
 		Engine.Step(Frame);
+		Assert.Equal(0, AudioListener.volume);
 		Assert.True(Drew("7") && Drew("5"));
 		Assert.Equal("False", PlayerPrefs.GetString("MusicOn"));
 		Tap("7");
