@@ -466,7 +466,7 @@ public class Menucomplete : MonoBehaviour
 				if (level1Bool == true){
 					if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [8])) {
 						
-						Invoke ("asp",2f);
+						Invoke ("PlayLevel1",2f);
 					}
 				}
 				if (level2Bool == true){
@@ -478,7 +478,7 @@ public class Menucomplete : MonoBehaviour
 					else if (ch == 2){
 						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [9])) {
 
-							Invoke ("asd",2f);
+							Invoke ("PlayLevel2",2f);
 
 						}
 					}
@@ -492,7 +492,7 @@ public class Menucomplete : MonoBehaviour
 					else if (d == 3){
 						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [10])) {
 							
-							Invoke ("asd1",2f);
+							Invoke ("PlayLevel3",2f);
 						}
 					}
 				}
@@ -504,7 +504,7 @@ public class Menucomplete : MonoBehaviour
 					}
 					else if (f == 4){
 						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [11])) {
-							Invoke ("asd2",2f);
+							Invoke ("PlayLevel4",2f);
 						}
 					}
 				}
@@ -516,7 +516,7 @@ public class Menucomplete : MonoBehaviour
 					}
 					else if (j == 5){
 						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [9])) {
-							Invoke ("asd3",2f);
+							Invoke ("PlayLevel5",2f);
 						}
 					}
 				}
@@ -528,7 +528,7 @@ public class Menucomplete : MonoBehaviour
 					}
 					else if (k == 6){
 						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [8])) {
-							Invoke ("asd4",2f);
+							Invoke ("PlayLevel6",2f);
 						}
 					}
 				}
@@ -541,7 +541,7 @@ public class Menucomplete : MonoBehaviour
 					}
 					else if (l == 7){
 						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [10])) {
-							Invoke ("asd5",2f);
+							Invoke ("PlayLevel7",2f);
 						}
 					}
 				}
@@ -549,49 +549,49 @@ public class Menucomplete : MonoBehaviour
 			if (start == true){
 				GUI.DrawTexture (new Rect (Screen.width*0.65f,Screen.height*0.15f,Screen.width*0.35f,Screen.height*0.65f), objective1);
 				if (GUI.Button (new Rect (Screen.width*0.75f,Screen.height*0.88f,Screen.width*0.2f,Screen.height*0.1f), string.Empty, guiSkin.customStyles [8])) {
-					Invoke ("asp",2f);
+					Invoke ("PlayLevel1",2f);
 				}
 			}
 			if (start1 == true){
 				GUI.DrawTexture (new Rect (Screen.width*0.25f,Screen.height*0.87f,Screen.width*0.35f,Screen.height*0.1f), objective2);
 				if (GUI.Button (new Rect (Screen.width*0.75f,Screen.height*0.88f,Screen.width*0.2f,Screen.height*0.1f), string.Empty, guiSkin.customStyles [8])) {
-					Invoke ("asd",2f);
+					Invoke ("PlayLevel2",2f);
 				}
 			}
 			if (start2 == true){
 				GUI.DrawTexture (new Rect (Screen.width*0.25f,Screen.height*0.87f,Screen.width*0.35f,Screen.height*0.1f), objective3);
 				if (GUI.Button (new Rect (Screen.width*0.75f,Screen.height*0.88f,Screen.width*0.2f,Screen.height*0.1f), string.Empty, guiSkin.customStyles [8])) {
-					Invoke ("asd1",2f);
+					Invoke ("PlayLevel3",2f);
 				}
 			}
 			if (start3 == true){
 				GUI.DrawTexture (new Rect (Screen.width*0.25f,Screen.height*0.87f,Screen.width*0.35f,Screen.height*0.1f), objective4);
 				if (GUI.Button (new Rect (Screen.width*0.75f,Screen.height*0.88f,Screen.width*0.2f,Screen.height*0.1f), string.Empty, guiSkin.customStyles [8])) {
-					Invoke ("asd2",2f);
+					Invoke ("PlayLevel4",2f);
 				}
 			}
 			if (start4 == true){
 				GUI.DrawTexture (new Rect (Screen.width*0.25f,Screen.height*0.87f,Screen.width*0.35f,Screen.height*0.1f), objective5);
 				if (GUI.Button (new Rect (Screen.width*0.75f,Screen.height*0.88f,Screen.width*0.2f,Screen.height*0.1f), string.Empty, guiSkin.customStyles [8])) {
-					Invoke ("asd3",2f);
+					Invoke ("PlayLevel5",2f);
 				}
 			}
 			if (start5 == true){
 				GUI.DrawTexture (new Rect (Screen.width*0.25f,Screen.height*0.87f,Screen.width*0.35f,Screen.height*0.1f), objective6);
 				if (GUI.Button (new Rect (Screen.width*0.75f,Screen.height*0.88f,Screen.width*0.2f,Screen.height*0.1f), string.Empty, guiSkin.customStyles [8])) {
-					Invoke ("asd4",2f);
+					Invoke ("PlayLevel6",2f);
 				}
 			}
 			if (start6 == true){
 				GUI.DrawTexture (new Rect (Screen.width*0.25f,Screen.height*0.87f,Screen.width*0.35f,Screen.height*0.1f), objective7);
 				if (GUI.Button (new Rect (Screen.width*0.75f,Screen.height*0.88f,Screen.width*0.2f,Screen.height*0.1f), string.Empty, guiSkin.customStyles [8])) {
-					Invoke ("asd5",2f);
+					Invoke ("PlayLevel7",2f);
 				}
 			}
 			if (start7 == true){
 				GUI.DrawTexture (new Rect (Screen.width*0.25f,Screen.height*0.87f,Screen.width*0.35f,Screen.height*0.1f), objective8);
 				if (GUI.Button (new Rect (Screen.width*0.75f,Screen.height*0.9f,Screen.width*0.2f,Screen.height*0.1f), string.Empty, guiSkin.customStyles [8])) {
-					Invoke ("asd6",2f);
+					Invoke ("PlayLevel8",2f);
 				}
 			}
 			if (GUI.Button (new Rect (Screen.width*0.015f,Screen.height*0.925f,Screen.width*0.14f,Screen.height*0.07f), string.Empty, guiSkin.customStyles [21])) {
@@ -602,41 +602,41 @@ public class Menucomplete : MonoBehaviour
 		}
 	}
 	
-	void asp(){
+	void PlayLevel1(){
 		Load ();
 		Application.LoadLevel (2);
 	}
-	void asd(){
+	void PlayLevel2(){
 		Load ();
 		Application.LoadLevel (4);
 	}
-	void asd1(){
+	void PlayLevel3(){
 		Load ();
 		
 		
 		Application.LoadLevel (6);
 		
 	}
-	void asd2(){
+	void PlayLevel4(){
 		Load ();
 		Application.LoadLevel (8);
 	}
 	
-	void asd3(){
+	void PlayLevel5(){
 		Load ();
 		
 		Application.LoadLevel (10);
 	}
-	void asd4(){
+	void PlayLevel6(){
 		Load ();
 		Application.LoadLevel (11);
 	}
-	void asd5(){
+	void PlayLevel7(){
 		Load ();
 		
 		Application.LoadLevel (12);
 	}
-	void asd6(){
+	void PlayLevel8(){
 		Load ();
 		
 		Application.LoadLevel (8);
