@@ -279,13 +279,13 @@ public class Menucomplete : MonoBehaviour
 			GUI.DrawTexture (new Rect (Screen.width*0,Screen.height* 0.16f,Screen.width,Screen.height*0.78f),BorderBack);
 			
 			
-			int ch = PlayerPrefs.GetInt ("LevelSel2");
+			int levelSel2 = PlayerPrefs.GetInt ("LevelSel2");
 
-			int d = PlayerPrefs.GetInt ("LevelSel3");
-			int f = PlayerPrefs.GetInt ("LevelSel4");
-			int j = PlayerPrefs.GetInt ("LevelSel5");
-			int k = PlayerPrefs.GetInt ("LevelSel6");
-			int l  = PlayerPrefs.GetInt ("LevelSel7");
+			int levelSel3 = PlayerPrefs.GetInt ("LevelSel3");
+			int levelSel4 = PlayerPrefs.GetInt ("LevelSel4");
+			int levelSel5 = PlayerPrefs.GetInt ("LevelSel5");
+			int levelSel6 = PlayerPrefs.GetInt ("LevelSel6");
+			int levelSel7  = PlayerPrefs.GetInt ("LevelSel7");
 			
 			if (Locked == true){
 				GUI.DrawTexture (new Rect (Screen.width*0.1f,Screen.height* 0.25f,Screen.width*0.5f,Screen.height*0.07f), objectivee);
@@ -470,12 +470,12 @@ public class Menucomplete : MonoBehaviour
 					}
 				}
 				if (level2Bool == true){
-					if (ch != 2){
+					if (levelSel2 != 2){
 						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [12])) {
 							Locked = true;
 						}
 					}
-					else if (ch == 2){
+					else if (levelSel2 == 2){
 						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [9])) {
 
 							Invoke ("PlayLevel2",2f);
@@ -484,12 +484,12 @@ public class Menucomplete : MonoBehaviour
 					}
 				}
 				if (level3Bool == true){
-					if (d != 3){
+					if (levelSel3 != 3){
 						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [13])) {
 							Locked = true;
 						}
 					}
-					else if (d == 3){
+					else if (levelSel3 == 3){
 						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [10])) {
 							
 							Invoke ("PlayLevel3",2f);
@@ -497,36 +497,36 @@ public class Menucomplete : MonoBehaviour
 					}
 				}
 				if (level4Bool == true){
-					if (f != 4){
+					if (levelSel4 != 4){
 						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [14])) {
 							Locked = true;
 						}
 					}
-					else if (f == 4){
+					else if (levelSel4 == 4){
 						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [11])) {
 							Invoke ("PlayLevel4",2f);
 						}
 					}
 				}
 				if (level5Bool == true){
-					if (j != 5){
+					if (levelSel5 != 5){
 						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [23])) {
 							Locked = true;
 						}
 					}
-					else if (j == 5){
+					else if (levelSel5 == 5){
 						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [9])) {
 							Invoke ("PlayLevel5",2f);
 						}
 					}
 				}
 				if (level6Bool == true){
-					if (k != 6){
+					if (levelSel6 != 6){
 						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [24])) {
 							Locked = true;
 						}
 					}
-					else if (k == 6){
+					else if (levelSel6 == 6){
 						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [8])) {
 							Invoke ("PlayLevel6",2f);
 						}
@@ -534,12 +534,12 @@ public class Menucomplete : MonoBehaviour
 				}
 
 				if (level7Bool == true){
-					if (l != 7){
+					if (levelSel7 != 7){
 						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [25])) {
 							Locked = true;
 						}
 					}
-					else if (l == 7){
+					else if (levelSel7 == 7){
 						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [10])) {
 							Invoke ("PlayLevel7",2f);
 						}
