@@ -57,7 +57,7 @@ public class Menucomplete : MonoBehaviour
 	
 	int levelValue;
 	public float timer = 4f;	
-	float width1;
+	float cardX;
 	
 	bool level1Bool;
 	bool level2Bool;
@@ -76,7 +76,7 @@ public class Menucomplete : MonoBehaviour
 	void Start ()
 	{
 		Time.timeScale = 1f;
-		width1 = 2f;
+		cardX = 2f;
 		
 		level1Bool = true;
 		level2Bool = false;
@@ -135,10 +135,10 @@ public class Menucomplete : MonoBehaviour
 		}
 		timerr += Time.deltaTime;
 		
-		if(width1 > 0.3)
+		if(cardX > 0.3)
 		{
-			width1 -= Time.deltaTime*4f;
-			Debug.Log(width1);
+			cardX -= Time.deltaTime*4f;
+			Debug.Log(cardX);
 		}
 		
 	}
@@ -303,7 +303,7 @@ public class Menucomplete : MonoBehaviour
 					if (GUI.Button (new Rect (Screen.width * 0.87f, Screen.height * 0.5f, Screen.width * 0.08f, Screen.height * 0.12f), string.Empty, guiSkin.customStyles [20])) {
 						
 						levelValue++;
-						width1 = 2f;
+						cardX = 2f;
 						if (levelValue == 1) {
 							
 							level1Bool = true;
@@ -386,7 +386,7 @@ public class Menucomplete : MonoBehaviour
 					if (GUI.Button (new Rect (Screen.width * 0.08f, Screen.height * 0.5f, Screen.width * 0.08f, Screen.height * 0.12f), string.Empty, guiSkin.customStyles [19])) {
 						
 						levelValue--;
-						width1 = 2f;
+						cardX = 2f;
 						if (levelValue == 1) {
 							
 							level1Bool = true;
@@ -464,19 +464,19 @@ public class Menucomplete : MonoBehaviour
 					}
 				}
 				if (level1Bool == true){
-					if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [8])) {
+					if (GUI.Button (new Rect (Screen.width*cardX,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [8])) {
 						
 						Invoke ("PlayLevel1",2f);
 					}
 				}
 				if (level2Bool == true){
 					if (levelSel2 != 2){
-						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [12])) {
+						if (GUI.Button (new Rect (Screen.width*cardX,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [12])) {
 							Locked = true;
 						}
 					}
 					else if (levelSel2 == 2){
-						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [9])) {
+						if (GUI.Button (new Rect (Screen.width*cardX,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [9])) {
 
 							Invoke ("PlayLevel2",2f);
 
@@ -485,12 +485,12 @@ public class Menucomplete : MonoBehaviour
 				}
 				if (level3Bool == true){
 					if (levelSel3 != 3){
-						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [13])) {
+						if (GUI.Button (new Rect (Screen.width*cardX,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [13])) {
 							Locked = true;
 						}
 					}
 					else if (levelSel3 == 3){
-						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [10])) {
+						if (GUI.Button (new Rect (Screen.width*cardX,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [10])) {
 							
 							Invoke ("PlayLevel3",2f);
 						}
@@ -498,36 +498,36 @@ public class Menucomplete : MonoBehaviour
 				}
 				if (level4Bool == true){
 					if (levelSel4 != 4){
-						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [14])) {
+						if (GUI.Button (new Rect (Screen.width*cardX,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [14])) {
 							Locked = true;
 						}
 					}
 					else if (levelSel4 == 4){
-						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [11])) {
+						if (GUI.Button (new Rect (Screen.width*cardX,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [11])) {
 							Invoke ("PlayLevel4",2f);
 						}
 					}
 				}
 				if (level5Bool == true){
 					if (levelSel5 != 5){
-						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [23])) {
+						if (GUI.Button (new Rect (Screen.width*cardX,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [23])) {
 							Locked = true;
 						}
 					}
 					else if (levelSel5 == 5){
-						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [9])) {
+						if (GUI.Button (new Rect (Screen.width*cardX,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [9])) {
 							Invoke ("PlayLevel5",2f);
 						}
 					}
 				}
 				if (level6Bool == true){
 					if (levelSel6 != 6){
-						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [24])) {
+						if (GUI.Button (new Rect (Screen.width*cardX,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [24])) {
 							Locked = true;
 						}
 					}
 					else if (levelSel6 == 6){
-						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [8])) {
+						if (GUI.Button (new Rect (Screen.width*cardX,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [8])) {
 							Invoke ("PlayLevel6",2f);
 						}
 					}
@@ -535,12 +535,12 @@ public class Menucomplete : MonoBehaviour
 
 				if (level7Bool == true){
 					if (levelSel7 != 7){
-						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [25])) {
+						if (GUI.Button (new Rect (Screen.width*cardX,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [25])) {
 							Locked = true;
 						}
 					}
 					else if (levelSel7 == 7){
-						if (GUI.Button (new Rect (Screen.width*width1,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [10])) {
+						if (GUI.Button (new Rect (Screen.width*cardX,Screen.height* 0.35f,Screen.width*0.47f,Screen.height*0.44f), string.Empty, guiSkin.customStyles [10])) {
 							Invoke ("PlayLevel7",2f);
 						}
 					}
